@@ -12,7 +12,7 @@ namespace CShp_TrataXml1
             string arqXml = @"CatalogoProdutos.xml";
             // Resolves three folders above the current working directory, so the XML folder is
             // found only when the program runs from a folder three levels below it.
-            string sCurrDir = Path.GetFullPath(@"..\..\..\");
+            string sCurrDir = Path.GetFullPath(@"../../../");
             string currDocPath = Path.Combine(sCurrDir, @"XML", arqXml);
             Console.WriteLine("Carregando XML usando o nome do arquivo");
             XElement xElem1 = XElement.Load(currDocPath);
