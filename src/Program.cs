@@ -22,11 +22,13 @@ namespace CShp_TrataXml1
             Console.WriteLine("Carregando XML usando um stream");
             FileStream fStream = File.OpenRead(currDocPath);
             xElem1 = XElement.Load(fStream);
+            fStream.Close();
             Console.WriteLine(xElem1);
             Console.ReadLine();
             Console.WriteLine("Carregando XML usando um TextReader");
             TextReader txtReader = new StreamReader(currDocPath);
             xElem1 = XElement.Load(txtReader);
+            txtReader.Close();
             Console.WriteLine(xElem1);
             Console.ReadLine();
             Console.WriteLine("Carregando XML usando um XmlReader");
@@ -34,6 +36,7 @@ namespace CShp_TrataXml1
             // document refers to, such as an external DTD.
             XmlReader xReader = new XmlTextReader(new StreamReader(currDocPath)) { XmlResolver = null };
             xElem1 = XElement.Load(xReader);
+            xReader.Close();
             Console.WriteLine(xElem1);
             Console.ReadLine();
         }
